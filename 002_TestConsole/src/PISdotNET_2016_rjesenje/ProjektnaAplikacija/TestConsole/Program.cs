@@ -1,5 +1,4 @@
 using BusinessLogic.Logins;
-using BusinessLogic.Users;
 
 namespace TestConsole {
     class Program {
