@@ -1,0 +1,9 @@
+-- PMA's database; run once by ../../start
+CREATE ROLE pma LOGIN PASSWORD 'pma';
+CREATE DATABASE pma OWNER pma;
+\connect pma
+SET ROLE pma;
+CREATE TABLE Users (UserId serial PRIMARY KEY, Username varchar(50), Password varchar(50));
+INSERT INTO Users (Username, Password) VALUES
+  ('test.user@school.example', '<password>'),
+  ('web.user@school.example', 'web.password');
