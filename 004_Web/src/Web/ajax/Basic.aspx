@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeBehind="Basic.aspx.cs" Inherits="Web.ajax.Basic" %>
