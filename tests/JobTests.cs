@@ -34,6 +34,9 @@ public class JobTests
             { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false });
         console.StandardInput.Close();
         Assert.Equal("1 test.user@school.example", console.StandardOutput.ReadToEnd().Trim());
+        var users = Process.Start(new ProcessStartInfo("su", "postgres -c \"psql pma -Atc 'TABLE users'\"") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd();
+        Assert.Contains("1|test.user@school.example|", users);
+        Assert.DoesNotContain("<password>", users);
     }
 
     [Fact]

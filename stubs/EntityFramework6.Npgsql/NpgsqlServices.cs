@@ -41,8 +41,6 @@ namespace Npgsql
                     return "SELECT *" + From(filter.Input) + " WHERE " + Sql(filter.Predicate);
                 case DbProjectExpression project:
                     return "SELECT " + Sql(project.Projection) + From(project.Input);
-                case DbLimitExpression limit:
-                    return Sql(limit.Argument) + " LIMIT " + Sql(limit.Limit);
                 case DbNewInstanceExpression row:
                     return string.Join(", ", row.Arguments.Select(Sql));
                 case DbPropertyExpression property:
@@ -51,8 +49,6 @@ namespace Npgsql
                     return variable.VariableName;
                 case DbParameterReferenceExpression parameter:
                     return "@" + parameter.ParameterName;
-                case DbConstantExpression constant:
-                    return constant.Value.ToString();
                 case DbIsNullExpression isNull:
                     return "(" + Sql(isNull.Argument) + " IS NULL)";
                 case DbAndExpression and:

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Security.Cryptography;
 
 namespace DataLayer.Queries
 {
@@ -25,7 +27,7 @@ namespace DataLayer.Queries
         {
             var context = new PMAEntities();
 
-            var user = context.Users.Where(q => q.Username == username && q.Password == password).SingleOrDefault();
+            var user = context.Users.Where(q => q.Username == username).AsEnumerable().SingleOrDefault(q => q.Password == Hash(password, q.Password));
 
             if (user != null)
             {
@@ -38,6 +40,13 @@ namespace DataLayer.Queries
                 error = "User ne postoji";
                 return false;
             }
+        }
+
+        // A stored password is a salt of 16 base64 characters followed by the password's PBKDF2 hash with that salt
+        protected static string Hash(string password, string stored)
+        {
+            string salt = stored.Substring(0, 16);
+            return salt + Convert.ToBase64String(new Rfc2898DeriveBytes(password, Convert.FromBase64String(salt), 100000, HashAlgorithmName.SHA256).GetBytes(24));
         }
     }
 }
