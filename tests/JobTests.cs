@@ -30,7 +30,7 @@ public class JobTests
     [Fact]
     public void ConsoleLogsTheTestUserIn()
     {
-        var console = Process.Start(new ProcessStartInfo("mono", "../../../../002_TestConsole/src/PISdotNET_2016_rjesenje/ProjektnaAplikacija/TestConsole/bin/Debug/net48/TestConsole.exe")
+        var console = Process.Start(new ProcessStartInfo("mono", "../../../../TestConsole/bin/Debug/net48/TestConsole.exe")
             { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false });
         console.StandardInput.Close();
         Assert.Equal("1 test.user@school.example", console.StandardOutput.ReadToEnd().Trim());

@@ -1,4 +1,4 @@
--- PMA's database; run once by ../../start
+-- PMA's database; run once by ../start
 CREATE ROLE pma LOGIN PASSWORD 'pma';
 CREATE DATABASE pma OWNER pma;
 \connect pma
